@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using iTunesEncodeNet.SourceFormats;
@@ -25,10 +26,9 @@ namespace iTunesEncodeNet.Objects
             // try find current format
             foreach (ISourceFormat format in sourceFormats)
             {
-                // The comparison is ordinal and case-sensitive, so ".FLAC" matches no format. When
-                // several formats share an extension, the last one in sourceFormats wins because
-                // the loop does not stop.
-                if (format.GetExtension() == this._initialFile.Extension)
+                // The comparison ignores case, so ".FLAC" matches too. When several formats share
+                // an extension, the last one in sourceFormats wins because the loop does not stop.
+                if (string.Equals(format.GetExtension(), this._initialFile.Extension, StringComparison.OrdinalIgnoreCase))
                 {
                     // If nothing matches, _format stays null and the IsReturnTags call below
                     // throws NullReferenceException, so every Track has a known format once

@@ -33,19 +33,23 @@ namespace iTunesEncodeNet.Tests
             string wav = Path.Combine(_folder, "source.wav");
             string flac = Path.Combine(_folder, "song.flac");
             string ape = Path.Combine(_folder, "two.ape");
+            string loud = Path.Combine(_folder, "LOUD.FLAC");
             string outDir = Directory.CreateDirectory(Path.Combine(_folder, "out")).FullName;
             Run("ffmpeg", "-v error -f lavfi -i sine=frequency=440:duration=1 \"" + wav + "\"");
             Run("flac", "-s --tag=ARTIST=Someone --tag=title=Tune --tag=TRACKNUMBER=7 --tag=DATE=2001-05 -o \"" + flac + "\" \"" + wav + "\"");
             Run("jmac", "c2 \"" + wav + "\" \"" + ape + "\"");
             File.Delete(wav);
+            File.Copy(flac, loud);
 
             frmMain form = new frmMain();
             List<FileInfo> files = Field<List<FileInfo>>(form, "files");
             List<Track> inputTracks = Field<List<Track>>(form, "inputTracks");
             files.Add(new FileInfo(flac));
             files.Add(new FileInfo(ape));
+            files.Add(new FileInfo(loud));
             inputTracks.Add(new Track(flac, outDir));
             inputTracks.Add(new Track(ape, ""));
+            inputTracks.Add(new Track(loud, ""));
             Call(form, "Encode");
 
             Track song = inputTracks[0];
@@ -56,6 +60,7 @@ namespace iTunesEncodeNet.Tests
             Assert.Equal(Path.Combine(outDir, "song.m4a"), song.ResultFile.FullName);
             Assert.Contains("artist=Someone", Run("ffprobe", "-v error -show_entries format_tags=artist -of default=nw=1:nk=0 \"" + song.ResultFile.FullName + "\""));
             Assert.True(File.Exists(Path.Combine(_folder, "two.m4a")));
+            Assert.True(File.Exists(Path.Combine(_folder, "LOUD.m4a")));
             Assert.Empty(Directory.GetFiles(_folder, "*.wav", SearchOption.AllDirectories));
         }
 
