@@ -123,7 +123,9 @@ namespace iTunesEncodeNet
                         // The output name is the original file name with its extension swapped for
                         // ".m4a", placed in the track's destination folder.
                         string destFile = Path.Combine(encoder.OutputTrack.DestDir, encoder.OutputTrack.InitialFile.Name.Replace(encoder.OutputTrack.InitialFile.Extension, ".m4a"));
-                        // File.Move throws if destFile already exists.
+                        // A file already at destFile, such as from an earlier encode of the same
+                        // track, is replaced, since File.Move does not overwrite.
+                        File.Delete(destFile);
                         File.Move(encoder.OutputTrack.ResultFile.FullName, destFile);
 
                         // Points the track at its final location after the move.

@@ -40,6 +40,7 @@ namespace iTunesEncodeNet.Tests
             Run("jmac", "c2 \"" + wav + "\" \"" + ape + "\"");
             File.Delete(wav);
             File.Copy(flac, loud);
+            File.WriteAllText(Path.Combine(outDir, "song.m4a"), "from an earlier encode");
 
             frmMain form = new frmMain();
             List<FileInfo> files = Field<List<FileInfo>>(form, "files");
