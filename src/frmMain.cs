@@ -221,7 +221,26 @@ namespace iTunesEncodeNet
             }
 
             Encode();
-            MessageBox.Show("Encoding completed successfully!", "Done!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+            // Encode adds only the tracks that it moved into place to outputTracks, so any other
+            // track failed to decode or encode, or was not reached after an abort.
+            string failed = "";
+            foreach (Track track in inputTracks)
+            {
+                if (!outputTracks.Contains(track))
+                {
+                    failed += Environment.NewLine + track.InitialFile.FullName;
+                }
+            }
+
+            if (failed.Length == 0)
+            {
+                MessageBox.Show("Encoding completed successfully!", "Done!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                new iTunesEncodeNetException("These files were not encoded:" + failed);
+            }
             // Clears the lists and the progress bar, since inputTracks is appended to on every
             // click and would otherwise encode earlier tracks again.
             ClearFields();

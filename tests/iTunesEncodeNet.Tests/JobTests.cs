@@ -66,7 +66,7 @@ namespace iTunesEncodeNet.Tests
         }
 
         [Fact]
-        public void FileThatIsNoFlacHasNoTagsAndDoesNotDecode()
+        public void FileThatIsNoFlacHasNoTagsDoesNotDecodeAndIsReported()
         {
             string bad = Path.Combine(_folder, "bad.flac");
             File.WriteAllText(bad, "not audio");
@@ -76,6 +76,10 @@ namespace iTunesEncodeNet.Tests
             Assert.Null(track.TrackName);
             Assert.False(new Decoder(track).DecodeTrack());
             Assert.Null(track.IntermediateFile);
+
+            frmMain form = new frmMain();
+            Field<List<FileInfo>>(form, "files").Add(new FileInfo(bad));
+            Assert.Equal("Error", Shown(form, "btnEncode_Click"));
         }
 
         [Fact]
@@ -109,6 +113,27 @@ namespace iTunesEncodeNet.Tests
             }
             names.Sort(StringComparer.Ordinal);
             return names.ToArray();
+        }
+
+        /// <summary>
+        /// Calls the click handler and returns the caption of the message box that it shows, closing the box
+        /// </summary>
+        private static string Shown(object form, string handler)
+        {
+            string caption = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                Form box = Application.OpenForms[Application.OpenForms.Count - 1];
+                caption = box.Text;
+                box.Close();
+            };
+            timer.Start();
+            Call(form, handler, form, EventArgs.Empty);
+            timer.Dispose();
+            return caption;
         }
 
         private static T Field<T>(object target, string name)
