@@ -34,8 +34,6 @@ namespace iTunesEncodeNet.Core
             // runs. The file is written in the destination directory, not in the temp folder.
             string outputFile = Path.Combine(_sourceTrack.DestDir, Guid.NewGuid() + ".wav");
 
-            Process p = new Process();
-
             ProcessStartInfo procStartInfo = new ProcessStartInfo(
                 _sourceTrack.Format.GetAbsoluteDecoderPath(),
                 _sourceTrack.Format.GetDecoderArgs(_sourceTrack.InitialFile.FullName, outputFile));
@@ -46,16 +44,17 @@ namespace iTunesEncodeNet.Core
             // lets CreateNoWindow take effect.
             procStartInfo.CreateNoWindow = true;
 
-            p = Process.Start(procStartInfo);
-
-            // This blocks the calling thread until the decoder exits, with no timeout.
-            p.WaitForExit();
-
-            // Only the exit code is trusted. A failed decode may still leave a partial file at
-            // outputFile, and it is not removed.
-            if (p.ExitCode != 0)
+            using (Process p = Process.Start(procStartInfo))
             {
-                return false;
+                // This blocks the calling thread until the decoder exits, with no timeout.
+                p.WaitForExit();
+
+                // Only the exit code is trusted. A failed decode may still leave a partial file at
+                // outputFile, and it is not removed.
+                if (p.ExitCode != 0)
+                {
+                    return false;
+                }
             }
 
             // IntermediateFile is set only on success, so it stays unchanged when decoding fails.

@@ -37,14 +37,16 @@ namespace iTunesEncodeNet.Tagging
             procStartInfo.CreateNoWindow = true;
             procStartInfo.RedirectStandardOutput = true;
 
-            Process p = Process.Start(procStartInfo);
-
-            string output = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-
-            if (p.ExitCode != 0)
+            string output;
+            using (Process p = Process.Start(procStartInfo))
             {
-                return null;
+                output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+
+                if (p.ExitCode != 0)
+                {
+                    return null;
+                }
             }
 
             // Each line is NAME=value
