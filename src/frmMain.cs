@@ -90,7 +90,7 @@ namespace iTunesEncodeNet
             // Each file's share of a 100-step bar, added in three equal parts per track. With 7
             // files the share is 14 and each part adds 14 / 3 = 4. With more than 100 files the
             // share is 0.
-            int tracksCount = 100 / files.Count; 
+            int trackShare = 100 / files.Count; 
 
             foreach (Track track in inputTracks)
             {
@@ -101,20 +101,18 @@ namespace iTunesEncodeNet
                     return;                   
                 }
 
-                pbProgress.Value += tracksCount / 3;
+                pbProgress.Value += trackShare / 3;
 
                 Decoder decoder = new Decoder(track);
 
                 if (decoder.DecodeTrack() == true)
                 {
-                    pbProgress.Value += tracksCount / 3;
-                    Track _track = decoder.Track;
-
-                    Encoder encoder = new Encoder(_track);
+                    pbProgress.Value += trackShare / 3;
+                    Encoder encoder = new Encoder(decoder.Track);
 
                     if (encoder.EncodeTrack() == true)
                     {
-                        pbProgress.Value += tracksCount / 3;
+                        pbProgress.Value += trackShare / 3;
 
                         // The intermediate file is deleted only after the encode succeeds; a
                         // failed track keeps it.
