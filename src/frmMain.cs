@@ -73,13 +73,13 @@ namespace iTunesEncodeNet
         private void UpdateListView()
         {
             lvFoundedFiles.Items.Clear();
-            string[] strArray;
+            string[] columns;
 
             foreach (FileInfo file in files)
             {                
                 // The second column shows the target name next to the source.
-                strArray = new string[] {file.FullName, file.FullName.Replace(file.Extension, ".m4a")};                
-                lvFoundedFiles.Items.Add(new ListViewItem(strArray));
+                columns = new string[] {file.FullName, file.FullName.Replace(file.Extension, ".m4a")};                
+                lvFoundedFiles.Items.Add(new ListViewItem(columns));
             }
         }
 
