@@ -11,13 +11,13 @@ using Xunit;
 namespace iTunesEncodeNet.Tests
 {
     /// <summary>
-    /// Each job through frmMain's own methods, as its buttons call them, on files made in a temp folder
+    /// What frmMain's buttons do, through its own methods as they call them, on files made in a temp folder
     /// </summary>
-    public class JobTests : IDisposable
+    public class frmMainTests : IDisposable
     {
         private string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 
-        public JobTests()
+        public frmMainTests()
         {
             Directory.CreateDirectory(_folder);
         }
